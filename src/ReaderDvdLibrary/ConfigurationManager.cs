@@ -33,8 +33,8 @@ namespace ReaderDvdLibrary
         {
             //Instanciation d'un serializeur
             var xmlSerializer = new XmlSerializer(typeof(ConfigurationAddIn));
-            // The StreamWriter overwrites any existing file, but it does not create the AddIn
-            // folder; if that folder is missing the constructor throws before anything is written.
+            //Création du dossier AddIn s'il est absent
+            Directory.CreateDirectory(Path.GetDirectoryName(configurationPath));
             using (var streamWriter = new StreamWriter(configurationPath))
             {   //Serialisation
                 xmlSerializer.Serialize(streamWriter, configurationAddIn);
