@@ -86,8 +86,8 @@ namespace ReaderDvdLibrary{
                             using (var streamReader = new StreamReader(xmlMetadataPath))
                             using (var xmlReader = XmlReader.Create(streamReader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }))
                                 metadata= new XmlSerializer(typeof(METADATA)).Deserialize(xmlReader) as METADATA;
-                            //Si l'instance des métadonnées est différence de null
-                            if (metadata!= null)
+                            //Si l'instance des métadonnées et sa section MDR-DVD sont différentes de null
+                            if (metadata!= null && metadata.MDRDVD != null)
                             {
                                 //Initalisation d'une instance de movie
                                 movie = new Movie
@@ -96,25 +96,25 @@ namespace ReaderDvdLibrary{
                                             Countries = new List<string>(),
                                             Trailers = new List<Trailer>(),
                                             Title = metadata.MDRDVD.dvdTitle,
-                                            Studios = metadata.MDRDVD.studio.Split(';').ToList(),
+                                            Studios = metadata.MDRDVD.studio == null ? new List<string>() : metadata.MDRDVD.studio.Split(';').ToList(),
                                             CastMembers = new List<CastMember>(),
                                         };
                                 //Pour chaque acteur
-                                foreach (var actor in metadata.MDRDVD.leadPerformer.Split(';'))
+                                foreach (var actor in metadata.MDRDVD.leadPerformer == null ? new string[0] : metadata.MDRDVD.leadPerformer.Split(';'))
                                     //Ajout aux cast memebers de ce film
                                     movie.CastMembers.Add(new CastMember {
                                                                              FullName = actor,
                                                                              Activity = "Actor"
                                                                          });
                                 //Pour chaque directeur
-                                foreach (var director in metadata.MDRDVD.director.Split(';'))
+                                foreach (var director in metadata.MDRDVD.director == null ? new string[0] : metadata.MDRDVD.director.Split(';'))
                                     //Ajout aux cast memebers de ce film
                                     movie.CastMembers.Add(new CastMember {
                                                                              FullName = director,
                                                                              Activity = "Director"
                                                                          });
                                 //Décomposition du genre
-                                movie.Genres = metadata.MDRDVD.genre.Split(';').ToList();
+                                movie.Genres = metadata.MDRDVD.genre == null ? new List<string>() : metadata.MDRDVD.genre.Split(';').ToList();
                                 //Valeur de MPAARRating
                                 movie.MPAARating = metadata.MDRDVD.MPAARating;
                                 // Durée du film
@@ -136,8 +136,8 @@ namespace ReaderDvdLibrary{
                     }
                 }
 
-                // Reached when the cache folder is unset, the id file or cache file is missing, or
-                // a deserialization yields null.
+                // Reached when the cache folder is unset, the id file or cache file is missing, a
+                // deserialization yields null, or the metadata has no MDR-DVD section.
                 return null;}
             catch (Exception ex){
                 // Logged before rethrowing because the host may not trace exceptions raised inside

@@ -72,13 +72,16 @@ namespace ReaderDvdLibrary.Tests
         }
 
         [Fact]
-        public void ReadMovie_SparseMovie_HasNoDurationOverviewOrImages()
+        public void ReadMovie_SparseMovie_HasNoCreditsDurationOverviewOrImages()
         {
-            WriteDisc(Credits);
+            WriteDisc("<dvdTitle>Le Film</dvdTitle>");
 
             var movie = CreateLibrary(cacheFolder).ReadMovie(dvdFolder);
 
             Assert.Equal("Le Film", movie.Title);
+            Assert.Empty(movie.Studios);
+            Assert.Empty(movie.CastMembers);
+            Assert.Empty(movie.Genres);
             Assert.Equal(0, movie.Duration);
             Assert.Null(movie.Overview);
             Assert.Empty(movie.Backdrops);
@@ -93,6 +96,9 @@ namespace ReaderDvdLibrary.Tests
             Assert.Null(CreateLibrary(string.Empty).ReadMovie(dvdFolder));
             //Pas de fichier metadata pour cet id dans le cache
             Assert.Null(CreateLibrary(temporaryFolder).ReadMovie(dvdFolder));
+            //Fichier metadata sans section MDR-DVD
+            File.WriteAllText(Path.Combine(cacheFolder, "0A1B2C3D|4E5F6071.xml"), "<METADATA><DvdId>0A1B2C3D|4E5F6071</DvdId></METADATA>");
+            Assert.Null(CreateLibrary(cacheFolder).ReadMovie(dvdFolder));
             //Pas de fichier d'id dans le dossier
             File.Delete(Path.Combine(dvdFolder, "mvee.dvdid.xml"));
             Assert.Null(CreateLibrary(cacheFolder).ReadMovie(dvdFolder));
