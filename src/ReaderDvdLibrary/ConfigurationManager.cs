@@ -20,7 +20,7 @@ namespace ReaderDvdLibrary
         static ConfigurationManager()
         {
             //Récupération du dossier commun
-            configurationPath = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
+            configurationPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
             //Ajout du chemin de la configuration
             configurationPath = Path.Combine(configurationPath, @"MetaVideoEditorEvolved\AddIn\ReaderDvdLibrary.config");
         }
