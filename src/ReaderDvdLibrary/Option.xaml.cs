@@ -27,7 +27,7 @@ namespace ReaderDvdLibrary
             // A null configuration leaves both fields empty; saving then creates a new instance.
             if (this.configurationAddIn != null)
             {
-                InfoCacheFolder.Text = this.configurationAddIn.InfoCacheFolder;
+                textBoxInfoCacheFolder.Text = this.configurationAddIn.InfoCacheFolder;
                 // Setting Text selects the matching item only if the stored value is one of the
                 // enum names.
                 comboBoxTraceLevel.Text = this.configurationAddIn.TraceLevel;
@@ -49,7 +49,7 @@ namespace ReaderDvdLibrary
             // If nothing is selected, this saves an empty string, which the DvdLibrary constructor
             // maps to Error.
             configurationAddIn.TraceLevel = comboBoxTraceLevel.Text;
-            configurationAddIn.InfoCacheFolder = InfoCacheFolder.Text;
+            configurationAddIn.InfoCacheFolder = textBoxInfoCacheFolder.Text;
             // Saving writes the file immediately; cancelling leaves both the file and the shared
             // object unchanged.
             ConfigurationManager.Serialize(configurationAddIn);
@@ -82,7 +82,7 @@ namespace ReaderDvdLibrary
             {   //Affectation du dossier sélectionner.
                 // Only an OK result changes the text; cancelling the browser keeps the current
                 // value.
-                InfoCacheFolder.Text =folderBrowserDialog.SelectedPath;
+                textBoxInfoCacheFolder.Text =folderBrowserDialog.SelectedPath;
             }
         }
     }
